@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.Advertisements;
 
 /// <summary>
 /// Persists across scene loads and routes each game moment to a fixed ConsoliAds placement index

@@ -57,6 +57,7 @@ public class MainMenuScript : MonoBehaviour {
 	void TweenAnim(){
 		
 		GameObject.Find ("PlayButton").GetComponent<TweenPosition>().enabled = true;
+		GameObject.Find ("PlayButton").GetComponent<TweenPosition>().AddOnFinished(ClickEnable);
 		// BounceIn is set before enabling so the tween starts with that easing.
 		GameObject.Find ("MoreApp").GetComponent<TweenPosition>().method = UITweener.Method.BounceIn;
 		GameObject.Find ("MoreApp").GetComponent<TweenPosition>().enabled = true;
@@ -65,7 +66,7 @@ public class MainMenuScript : MonoBehaviour {
 		}
 
 	/// <summary>
-	/// Called by name from elsewhere; it is what allows Play to act.
+	/// Called when the Play button's entry tween finishes; it is what allows Play to act.
 	/// </summary>
 	void ClickEnable (){
 		playClick = false;

@@ -309,7 +309,7 @@ public class TouchTools : MonoBehaviour
         // The sound plays only when the shared effects source is idle, so repeated drag events do
         // not restart it every frame.
         if (!MSource.isPlaying)
-        MSState.audioClipSound(3, 0);
+        MSState.audioClipSound(4, 0);
         if (StaticVariables.InjectionFillingReady)
         {
             if (image.transform.localPosition.y < -114)

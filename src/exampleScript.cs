@@ -10,6 +10,8 @@ public class exampleScript : MonoBehaviour, IGSSInAppPurchases {
 	void Start () {
 		// The rewarded-video completion handler is where the reward should be granted.
 		ConsoliAds.onRewardedVideoAdCompletedEvent += onRewardedVideoAdCompleted;
+		GooglePlayCenterWrapper.onSignInSucceededEvent += signinSuccess;
+		GooglePlayCenterWrapper.onSignInFailedEvent += signinFail;
 	}
 
 	/**
