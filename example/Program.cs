@@ -72,9 +72,10 @@ public static class Program
 
 	static object Argument(string word, Type type)
 	{
-		if (type == typeof(GameObject)) return Find(word);
+		GameObject go = Find(word);
+		if (type == typeof(GameObject)) return go;
 		if (typeof(Component).IsAssignableFrom(type))
-			return Find(word).components.FirstOrDefault(type.IsInstanceOfType);
+			return go == null ? null : go.components.FirstOrDefault(type.IsInstanceOfType);
 		return Convert.ChangeType(word, type, System.Globalization.CultureInfo.InvariantCulture);
 	}
 
@@ -96,18 +97,18 @@ public static class Program
 		}
 	}
 
+	/// <summary>Each object of that name: its state and what shows of each component.</summary>
 	static void Show(string objectName)
 	{
-		GameObject go = Find(objectName);
-		if (go == null)
+		GameObject[] found = Engine.objects.Where(o => o.name == objectName).ToArray();
+		if (found.Length == 0) Console.WriteLine("no object " + objectName);
+		foreach (GameObject go in found)
 		{
-			Console.WriteLine("no object " + objectName);
-			return;
+			Transform t = go.transform;
+			Console.WriteLine(go.name + " active=" + go.activeSelf + " tag=" + go.tag + " position=" + t.localPosition + " scale=" + t.localScale + " rotation=" + t.localEulerAngles);
+			foreach (Component c in go.components)
+				if (!(c is Transform)) Console.WriteLine("  " + c);
 		}
-		Transform t = go.transform;
-		Console.WriteLine(go.name + " active=" + go.activeSelf + " tag=" + go.tag + " position=" + t.localPosition + " scale=" + t.localScale + " rotation=" + t.localEulerAngles);
-		foreach (Component c in go.components)
-			if (!(c is Transform)) Console.WriteLine("  " + c);
 	}
 
 	/// <summary>The object of that name, active in the hierarchy if one is.</summary>

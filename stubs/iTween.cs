@@ -33,7 +33,7 @@ public class iTween : MonoBehaviour
 	void Update()
 	{
 		elapsed += Time.deltaTime;
-		float f = Math.Min(1f, elapsed / time);
+		float f = elapsed >= time - 0.001f ? 1f : elapsed / time;
 		transform.localEulerAngles = from * (1f - f) + to * f;
 		if (f >= 1f) Destroy(this);
 	}

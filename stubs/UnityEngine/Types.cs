@@ -34,7 +34,7 @@ namespace UnityEngine
 
 		internal static string Format(float f)
 		{
-			return f.ToString("0.###", CultureInfo.InvariantCulture);
+			return (f + 0f).ToString("0.###", CultureInfo.InvariantCulture);
 		}
 	}
 
