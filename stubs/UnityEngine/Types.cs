@@ -34,7 +34,8 @@ namespace UnityEngine
 
 		internal static string Format(float f)
 		{
-			return (f + 0f).ToString("0.###", CultureInfo.InvariantCulture);
+			double rounded = Math.Round(f, 3);
+			return (rounded == 0 ? 0 : rounded).ToString(CultureInfo.InvariantCulture);
 		}
 	}
 
