@@ -1,6 +1,7 @@
 // The host: plays the Unity player's part. It registers the scenes in build order, loads scene 0
 // and reads the player's input as commands from standard input until its end or Application.Quit.
 using System;
+using System.Globalization;
 using System.Linq;
 using System.Reflection;
 using UnityEngine;
@@ -22,16 +23,16 @@ public static class Program
 		switch (words[0])
 		{
 			case "wait":
-				Run(float.Parse(words[1]));
+				Run(Number(words[1]));
 				break;
 			case "call":
 				Call(words[1], words[2], words.Skip(3).ToArray());
 				break;
 			case "drag":
-				Drag(words[1], words[2], words[3], new Vector3(float.Parse(words[4]), float.Parse(words[5])), float.Parse(words[6]));
+				Drag(words[1], words[2], words[3], new Vector3(Number(words[4]), Number(words[5])), Number(words[6]));
 				break;
 			case "mouse":
-				Input.mousePosition = new Vector3(float.Parse(words[1]), float.Parse(words[2]));
+				Input.mousePosition = new Vector3(Number(words[1]), Number(words[2]));
 				break;
 			case "key":
 				if (words[1] == "escape") Engine.keysPending.Add(KeyCode.Escape);
@@ -43,6 +44,11 @@ public static class Program
 				Console.WriteLine("unknown command: " + line);
 				break;
 		}
+	}
+
+	static float Number(string word)
+	{
+		return float.Parse(word, CultureInfo.InvariantCulture);
 	}
 
 	static void Run(float seconds)
@@ -76,7 +82,7 @@ public static class Program
 		if (type == typeof(GameObject)) return go;
 		if (typeof(Component).IsAssignableFrom(type))
 			return go == null ? null : go.components.FirstOrDefault(type.IsInstanceOfType);
-		return Convert.ChangeType(word, type, System.Globalization.CultureInfo.InvariantCulture);
+		return Convert.ChangeType(word, type, CultureInfo.InvariantCulture);
 	}
 
 	/// <summary>The pointer moves to the point over the time in whole pixels; each frame where it moved, the method is called, as a Drag event is.</summary>
