@@ -6,18 +6,19 @@ public class TreatmentTests
 	const string Wipe = "call collider1 OnTriggerEnter2D Cotton\n";
 	const string Injection = "call GameManagerObject BeginDrag InjectionBtn\ncall injectionPointColl OnTriggerEnter2D InjectionObj\ncall GameManagerObject EndDrag InjectionBtn\n";
 
-	static string ToInjection()
+	const string HandPress = "wait 1\ncall GameManagerObject BeginDrag HandBtn\ncall collider1 OnTriggerEnter2D Hand\ncall GameManagerObject EndDrag HandBtn\nwait 1\n";
+	const string Cotton = "call GameManagerObject BeginDrag CottonBtn\n";
+
+	static string Wipes(int count)
 	{
-		return Host.Treatment(1) + "wait 1\ncall GameManagerObject BeginDrag HandBtn\ncall collider1 OnTriggerEnter2D Hand\ncall GameManagerObject EndDrag HandBtn\nwait 1\n"
-			+ "call GameManagerObject BeginDrag CottonBtn\n" + string.Concat(System.Linq.Enumerable.Repeat(Wipe, 10)) + "call GameManagerObject EndDrag CottonBtn\n";
+		return string.Concat(System.Linq.Enumerable.Repeat(Wipe, count));
 	}
 
 	[Fact]
 	public void PressWipeAndInjectionInTimeCompleteTheTreatment()
 	{
-		string output = Host.Run(Host.Treatment(1) + "wait 1\ncall GameManagerObject BeginDrag HandBtn\ncall collider1 OnTriggerEnter2D Hand\ncall GameManagerObject EndDrag HandBtn\n"
-			+ "wait 1\nshow RedMarkLeft\nshow Tick1\nshow Character\nshow CottonBtn\ncall GameManagerObject BeginDrag CottonBtn\n" + Wipe + Wipe + "show yellowMedicine\n"
-			+ string.Concat(System.Linq.Enumerable.Repeat(Wipe, 8)) + "show Cotton\nshow Tick2\nshow InjectionBtn\ncall GameManagerObject EndDrag CottonBtn\n"
+		string output = Host.Run(Host.Treatment(1) + HandPress + "show RedMarkLeft\nshow Tick1\nshow Character\nshow CottonBtn\n" + Cotton + Wipes(2) + "show yellowMedicine\n"
+			+ Wipes(8) + "show Cotton\nshow Tick2\nshow InjectionBtn\ncall GameManagerObject EndDrag CottonBtn\n"
 			+ Injection + "mouse 500 500\nwait 2\ndrag GameManagerObject injectionFillingDrag handle 500 400 2\nshow handle\nwait 0.1\nshow WellDontText\n"
 			+ "show RetryInjectionButton\nwait 2.5\nshow NextGamePlay2\nshow HandBtn\ncall GameManagerObject NextButtonClick NextGamePlay2\nwait 0.1\nshow BowlSpoon\n");
 
@@ -42,7 +43,7 @@ public class TreatmentTests
 	[Fact]
 	public void InjectionBarShrinksOverSevenSecondsAndTooSlowOrTooFastAsksForARetry()
 	{
-		string output = Host.Run(ToInjection() + Injection + "wait 1\nshow InjectionObj\nwait 2.5\nshow greenBar\nwait 3.6\nshow greenBar\nshow RetryInjectionButton\n"
+		string output = Host.Run(Host.Treatment(1) + HandPress + Cotton + Wipes(10) + Injection + "wait 1\nshow InjectionObj\nwait 2.5\nshow greenBar\nwait 3.6\nshow greenBar\nshow RetryInjectionButton\n"
 			+ "call GameManagerObject RetryButtonInjection RetryInjectionButton\nshow RetryInjectionButton\nshow handle\n"
 			+ "mouse 500 500\ndrag GameManagerObject injectionFillingDrag handle 500 300 1.6\nshow RetryInjectionButton\n");
 		string[] retry = Host.Shown(output, "RetryInjectionButton");
@@ -62,8 +63,7 @@ public class TreatmentTests
 	[Fact]
 	public void RestartClearsTheTreatmentStateAndReloadsTheScene()
 	{
-		string output = Host.Run(ToInjection().Replace(string.Concat(System.Linq.Enumerable.Repeat(Wipe, 10)), Wipe + Wipe + Wipe)
-			+ "call GameManagerObject RestartButtonClick\nwait 0.1\nshow Tick1\ncall collider1 OnTriggerEnter2D Cotton\nshow yellowMedicine\n");
+		string output = Host.Run(Host.Treatment(1) + HandPress + Cotton + Wipes(3) + "call GameManagerObject RestartButtonClick\nwait 0.1\nshow Tick1\ncall collider1 OnTriggerEnter2D Cotton\nshow yellowMedicine\n");
 
 		Assert.Contains("Image enabled=False", Host.Shown(output, "Tick1")[0]);
 		Assert.Equal(0.1f, Host.Alpha(Host.Shown(output, "yellowMedicine")[0]), 3);
