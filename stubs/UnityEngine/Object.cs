@@ -114,11 +114,11 @@ namespace UnityEngine
 			bool received = false;
 			foreach (Component c in components.ToArray())
 			{
-				MethodInfo method = Engine.FindMethod(c.GetType(), methodName, value == null ? 0 : 1) ?? Engine.FindMethod(c.GetType(), methodName, 1);
+				MethodInfo method = Engine.FindReceiver(c.GetType(), methodName, value);
 				if (c is MonoBehaviour && method != null)
 				{
 					received = true;
-					Engine.Call(c, method, method.GetParameters().Length == 0 ? new object[0] : new object[] { value });
+					Engine.CallWith(c, method, value);
 				}
 			}
 			if (!received) Debug.Log("SendMessage " + methodName + " has no receiver!");
@@ -203,8 +203,7 @@ namespace UnityEngine
 
 		public void StartCoroutine(string methodName, object value = null)
 		{
-			MethodInfo method = Engine.FindMethod(GetType(), methodName, value == null ? 0 : 1) ?? Engine.FindMethod(GetType(), methodName, 1);
-			IEnumerator routine = (IEnumerator)Engine.Call(this, method, method.GetParameters().Length == 0 ? new object[0] : new object[] { value });
+			IEnumerator routine = (IEnumerator)Engine.CallWith(this, Engine.FindReceiver(GetType(), methodName, value), value);
 			if (routine != null) Engine.StartCoroutine(this, methodName, routine);
 		}
 
