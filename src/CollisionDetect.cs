@@ -289,35 +289,35 @@ public class collisionDetect : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Twelve frames, 0.05 s apart (about 0.6 s in total). The sprite path is fixed to character_2
-	/// whatever CharacterSelect is, and the cotton is unlocked only after the last frame.
+	/// Twelve frames, 0.05 s apart (about 0.6 s in total), from the selected character's sprites;
+	/// the cotton is unlocked only after the last frame.
 	/// </summary>
 	IEnumerator HandPressCharacterAnim(GameObject gobject)
 	{
 		yield return new WaitForSeconds(0.05f);
-		gobject.GetComponent<Image>().sprite = Resources.Load<Sprite>("5- Gameplay 2/character_2/left/1");
+		gobject.GetComponent<Image>().sprite = Resources.Load<Sprite>("5- Gameplay 2/character_" + StaticVariables.CharacterSelect + "/left/1");
 		yield return new WaitForSeconds(0.05f);
-		gobject.GetComponent<Image>().sprite = Resources.Load<Sprite>("5- Gameplay 2/character_2/left/2");
+		gobject.GetComponent<Image>().sprite = Resources.Load<Sprite>("5- Gameplay 2/character_" + StaticVariables.CharacterSelect + "/left/2");
 		yield return new WaitForSeconds(0.05f);
-		gobject.GetComponent<Image>().sprite = Resources.Load<Sprite>("5- Gameplay 2/character_2/left/3");
+		gobject.GetComponent<Image>().sprite = Resources.Load<Sprite>("5- Gameplay 2/character_" + StaticVariables.CharacterSelect + "/left/3");
 		yield return new WaitForSeconds(0.05f);
-		gobject.GetComponent<Image>().sprite = Resources.Load<Sprite>("5- Gameplay 2/character_2/left/4");
+		gobject.GetComponent<Image>().sprite = Resources.Load<Sprite>("5- Gameplay 2/character_" + StaticVariables.CharacterSelect + "/left/4");
 		yield return new WaitForSeconds(0.05f);
-		gobject.GetComponent<Image>().sprite = Resources.Load<Sprite>("5- Gameplay 2/character_2/left/5");
+		gobject.GetComponent<Image>().sprite = Resources.Load<Sprite>("5- Gameplay 2/character_" + StaticVariables.CharacterSelect + "/left/5");
 		yield return new WaitForSeconds(0.05f);
-		gobject.GetComponent<Image>().sprite = Resources.Load<Sprite>("5- Gameplay 2/character_2/left/6");
+		gobject.GetComponent<Image>().sprite = Resources.Load<Sprite>("5- Gameplay 2/character_" + StaticVariables.CharacterSelect + "/left/6");
 		yield return new WaitForSeconds(0.05f);
-		gobject.GetComponent<Image>().sprite = Resources.Load<Sprite>("5- Gameplay 2/character_2/left/7");
+		gobject.GetComponent<Image>().sprite = Resources.Load<Sprite>("5- Gameplay 2/character_" + StaticVariables.CharacterSelect + "/left/7");
 		yield return new WaitForSeconds(0.05f);
-		gobject.GetComponent<Image>().sprite = Resources.Load<Sprite>("5- Gameplay 2/character_2/left/8");
+		gobject.GetComponent<Image>().sprite = Resources.Load<Sprite>("5- Gameplay 2/character_" + StaticVariables.CharacterSelect + "/left/8");
 		yield return new WaitForSeconds(0.05f);
-		gobject.GetComponent<Image>().sprite = Resources.Load<Sprite>("5- Gameplay 2/character_2/left/9");
+		gobject.GetComponent<Image>().sprite = Resources.Load<Sprite>("5- Gameplay 2/character_" + StaticVariables.CharacterSelect + "/left/9");
 		yield return new WaitForSeconds(0.05f);
-		gobject.GetComponent<Image>().sprite = Resources.Load<Sprite>("5- Gameplay 2/character_2/left/10");
+		gobject.GetComponent<Image>().sprite = Resources.Load<Sprite>("5- Gameplay 2/character_" + StaticVariables.CharacterSelect + "/left/10");
 		yield return new WaitForSeconds(0.05f);
-		gobject.GetComponent<Image>().sprite = Resources.Load<Sprite>("5- Gameplay 2/character_2/left/11");
+		gobject.GetComponent<Image>().sprite = Resources.Load<Sprite>("5- Gameplay 2/character_" + StaticVariables.CharacterSelect + "/left/11");
 		yield return new WaitForSeconds(0.05f);
-		gobject.GetComponent<Image>().sprite = Resources.Load<Sprite>("5- Gameplay 2/character_2/left/12");
+		gobject.GetComponent<Image>().sprite = Resources.Load<Sprite>("5- Gameplay 2/character_" + StaticVariables.CharacterSelect + "/left/12");
 		GameObject.Find("CottonBtn").tag = "Untagged";
 	}
 	/// <summary>

@@ -34,8 +34,8 @@ public class GooglePlayCenterWrapper : MonoBehaviour
 
 	void Start()
 	{
-		Instance();
 		callbackName = transform.name;
+		Instance();
 		Debug.Log ("HandlerName init with value " + callbackName);
 		// Until Start runs this is null, and onGetScoreSucceededEventListener writes into it.
 		topScoreInfo = new TopScore();
@@ -129,7 +129,7 @@ public class GooglePlayCenterWrapper : MonoBehaviour
 	{
 		// Only starts sign-in when reachable via local area network, not carrier data, and when
 		// not already signed in.
-		if( Application.internetReachability == NetworkReachability.ReachableViaLocalAreaNetwork && !isSignedIn() && Application.platform == RuntimePlatform.Android)
+		if( Application.platform == RuntimePlatform.Android && Application.internetReachability == NetworkReachability.ReachableViaLocalAreaNetwork && !isSignedIn())
 		{
 			googlePlayObject.Call("beginSignIn");
 			Debug.Log( "####### Begin Sign-In" );
@@ -140,10 +140,10 @@ public class GooglePlayCenterWrapper : MonoBehaviour
 		Debug.Log ("Show Achievements...");
 		// If not signed in, this starts sign-in instead of showing achievements. The caller has to
 		// invoke it again after success.
-		if (!isSignedIn () && Application.platform == RuntimePlatform.Android) {
+		if (Application.platform == RuntimePlatform.Android && !isSignedIn ()) {
 			googlePlayObject.Call ("beginSignIn");		
 			Debug.Log ("####### Begin Sign-In");
-		}else {
+		}else if (Application.platform == RuntimePlatform.Android) {
 			googlePlayObject.Call ("ShowAchievements");
 		}
 	}

@@ -1,7 +1,9 @@
 using UnityEngine;
+using System.Collections.Generic;
 public class SoundEffectPlay : MonoBehaviour {
 	public AudioClip buttonSound,heartBeat,cotton,injection,pressSound,medicine,Toys;
 	int number;
+	Queue<int> numbers = new Queue<int>();
 
 
 	void Start () {
@@ -11,16 +13,17 @@ public class SoundEffectPlay : MonoBehaviour {
 	
 	}
 	/// <summary>
-	/// Only one pending number is kept: a second call before the delay ends overwrites it, so both
-	/// invokes play the later sound.
+	/// Pending numbers are queued, so each invoke plays its own sound in call order; every caller
+	/// passes the same delay.
 	/// </summary>
 	public void audioClipSound(int no,float delay)
 	{
-		number = no;
+		numbers.Enqueue(no);
 		Invoke ("audioplaysound", delay);
 	}
 	public void audioplaysound()
 	{
+		number = numbers.Dequeue();
 		// Sound pref 0 means on, so an unset key plays sounds.
 		if (PlayerPrefs.GetInt ("Sound") == 0) {
 			// Number 3 and values above 7 play nothing.

@@ -14,6 +14,12 @@ public class exampleScript : MonoBehaviour, IGSSInAppPurchases {
 		GooglePlayCenterWrapper.onSignInFailedEvent += signinFail;
 	}
 
+	void OnDestroy () {
+		ConsoliAds.onRewardedVideoAdCompletedEvent -= onRewardedVideoAdCompleted;
+		GooglePlayCenterWrapper.onSignInSucceededEvent -= signinSuccess;
+		GooglePlayCenterWrapper.onSignInFailedEvent -= signinFail;
+	}
+
 	/**
 	 * In App Purchase Methods
 	 * */

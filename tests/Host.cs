@@ -48,6 +48,23 @@ static class Host
 		}
 	}
 
+	/// <summary>Runs one host command in this process, on the objects a test made, and gives back what it printed.</summary>
+	public static string Execute(string line)
+	{
+		TextWriter console = Console.Out;
+		StringWriter output = new StringWriter();
+		Console.SetOut(output);
+		try
+		{
+			Program.Execute(line);
+		}
+		finally
+		{
+			Console.SetOut(console);
+		}
+		return output.ToString();
+	}
+
 	/// <summary>The blocks that `show NAME` printed, in order.</summary>
 	public static string[] Shown(string output, string name)
 	{

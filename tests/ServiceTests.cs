@@ -1,5 +1,3 @@
-using System;
-using System.IO;
 using UnityEngine;
 using Xunit;
 
@@ -71,19 +69,18 @@ public class ServiceTests
 		LocalNotification empty = new GameObject("LocalNotification").AddComponent<LocalNotification>();
 		empty.EnableLocalNotification = true;
 		empty.NotificationText = "";
-		TextWriter console = Console.Out;
-		StringWriter output = new StringWriter();
-		Console.SetOut(output);
-		try
-		{
-			Program.Execute("wait 0.02");
-		}
-		finally
-		{
-			Console.SetOut(console);
-		}
+		string output = Host.Execute("wait 0.02");
 
-		Assert.Single(System.Text.RegularExpressions.Regex.Matches(output.ToString(), "notification\\]"));
-		Assert.Contains("[notification] #1 \"Baby Checkup\": \"TEST NOTIFICATION. DEBUG MODE IS ON.\" in 120000 ms, every 120000 ms, colour 16729156", output.ToString());
+		Assert.Single(System.Text.RegularExpressions.Regex.Matches(output, "notification\\]"));
+		Assert.Contains("[notification] #1 \"Baby Checkup\": \"TEST NOTIFICATION. DEBUG MODE IS ON.\" in 120000 ms, every 120000 ms, colour 16729156", output);
+	}
+
+	[Fact]
+	public void SignInCallbackReachesTheWrapperUnderItsOwnName()
+	{
+		new GameObject("GameServices").AddComponent<GooglePlayCenterWrapper>();
+		Host.Execute("wait 0.02");
+
+		Assert.Contains("Google Sign-In Successfull", Host.Execute("call GameServices beginSignIn"));
 	}
 }

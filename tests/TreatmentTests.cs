@@ -24,7 +24,7 @@ public class TreatmentTests
 
 		Assert.Contains("Image enabled=True sprite=none alpha=0.5", Host.Shown(output, "RedMarkLeft")[0]);
 		Assert.Contains("Image enabled=True", Host.Shown(output, "Tick1")[0]);
-		Assert.Contains("sprite=12 ", Host.Shown(output, "Character")[0]);
+		Assert.Contains("sprite=12 (5- Gameplay 2/character_1/left/12)", Host.Shown(output, "Character")[0]);
 		Assert.Contains("CottonBtn active=True tag=Untagged", output);
 		Assert.Equal(0.2f, Host.Alpha(Host.Shown(output, "yellowMedicine")[0]), 3);
 		Assert.Contains("no object Cotton", output);

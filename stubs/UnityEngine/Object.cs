@@ -34,6 +34,8 @@ namespace UnityEngine
 			else
 			{
 				Component c = (Component)o;
+				MonoBehaviour b = c as MonoBehaviour;
+				if (b != null && b.awake) Engine.Send(b, "OnDestroy");
 				c.gameObject.components.Remove(c);
 				Engine.Forget(c);
 			}

@@ -86,6 +86,8 @@ namespace UnityEngine
 
 	public class Sprite : Object
 	{
+		/// <summary>Where under Resources it was loaded from, which the host shows since the placeholders all look alike.</summary>
+		internal string resourcePath;
 	}
 
 	public static class Resources
@@ -94,7 +96,10 @@ namespace UnityEngine
 		public static T Load<T>(string path) where T : Object, new()
 		{
 			if (!File.Exists(Path.Combine(System.AppContext.BaseDirectory, "Resources", path + ".png"))) return null;
-			return new T { name = Path.GetFileName(path) };
+			T loaded = new T { name = Path.GetFileName(path) };
+			Sprite sprite = loaded as Sprite;
+			if (sprite != null) sprite.resourcePath = path;
+			return loaded;
 		}
 	}
 

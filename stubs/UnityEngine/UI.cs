@@ -25,7 +25,7 @@ namespace UnityEngine.UI
 
 		public override string ToString()
 		{
-			return base.ToString() + " sprite=" + (sprite ? sprite.name : "none") + " alpha=" + Vector3.Format(color.a * fadeAlpha) + " fill=" + Vector3.Format(fill);
+			return base.ToString() + " sprite=" + (sprite ? sprite.name + (sprite.resourcePath != null ? " (" + sprite.resourcePath + ")" : "") : "none") + " alpha=" + Vector3.Format(color.a * fadeAlpha) + " fill=" + Vector3.Format(fill);
 		}
 	}
 
