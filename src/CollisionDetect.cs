@@ -280,7 +280,7 @@ public class collisionDetect : MonoBehaviour {
 		GameObject.Find("BowlSpoon").GetComponent<Image>().enabled = true;
 		GameObject.Find("BowlSpoon").transform.GetChild(0).GetComponent<Image>().enabled = false;
 		GameObject.Find("BowlSpoon").transform.GetChild(1).GetComponent<Image>().enabled = false;
-		GameObject.Find("BowlSpoon").transform.GetChild(1).transform.localScale = new Vector2(0.49f,0.49f);
+		GameObject.Find("BowlSpoon").transform.GetChild(1).localScale = new Vector2(0.49f,0.49f);
 	}
 
 	void stopHandAnimation()

@@ -25,7 +25,7 @@ public class TouchTools : MonoBehaviour
     // Use this for initialization
     void Start()
     {
-        exit = (Exit)FindObjectOfType(typeof(Exit));
+        exit = FindObjectOfType<Exit>();
 
         MSState = GameObject.Find("SoundEffects").GetComponent<SoundEffectPlay>();
         MSource = GameObject.Find("SoundEffects").GetComponent<AudioSource>();
@@ -511,7 +511,7 @@ public class TouchTools : MonoBehaviour
         {
 
             GameObject.Find("GamePlayBackground").GetComponent<AudioSource>().Pause();
-            image.gameObject.GetComponent<Image>().sprite = (Sprite)Resources.Load<Sprite>("Buttons/sound_off");
+            image.gameObject.GetComponent<Image>().sprite = Resources.Load<Sprite>("Buttons/sound_off");
             PlayerPrefs.SetInt("Music", 1);
 
 
@@ -520,7 +520,7 @@ public class TouchTools : MonoBehaviour
         {
 
             GameObject.Find("GamePlayBackground").GetComponent<AudioSource>().Play();
-            image.gameObject.GetComponent<Image>().sprite = (Sprite)Resources.Load<Sprite>("Buttons/sound_on");
+            image.gameObject.GetComponent<Image>().sprite = Resources.Load<Sprite>("Buttons/sound_on");
 
             PlayerPrefs.SetInt("Music", 0);
         }
@@ -553,7 +553,7 @@ public class TouchTools : MonoBehaviour
         MSState.audioClipSound(7, 0);
         gobject.GetComponent<TweenRotation>().Play();
         // Started by name so it can be stopped by name; the string must match the method.
-        StartCoroutine("StopTweenRotation", gobject.gameObject);
+        StartCoroutine("StopTweenRotation", gobject);
     }
 
     IEnumerator StopTweenRotation(GameObject gobject)
