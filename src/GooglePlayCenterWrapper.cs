@@ -82,7 +82,7 @@ public class GooglePlayCenterWrapper : MonoBehaviour
 				{
 					// Convert.ToInt32 throws FormatException on a non-numeric part. With extra '*'
 					// parts, the last one wins.
-					topScoreInfo.score = (Convert.ToInt32(scoreValue[i]));
+					topScoreInfo.score = Convert.ToInt32(scoreValue[i]);
 				}
 			}
 		}
@@ -120,9 +120,7 @@ public class GooglePlayCenterWrapper : MonoBehaviour
 
 	public static bool isSignedIn()
     {
-		bool result = false;
-      	result = googlePlayObject.Call<bool>("isSignedIn");
-      	return result;
+      	return googlePlayObject.Call<bool>("isSignedIn");
     }
 
 	public static void beginSignIn()
